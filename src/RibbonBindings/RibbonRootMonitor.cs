@@ -47,7 +47,7 @@ namespace PrisaFen
                 tabMonitor.SetBinding(tab, RibbonTabMonitor.IsActiveProperty, "IsActive");
                 tabMonitor.SetBinding(tab, RibbonTabMonitor.IsContextualTabProperty, "IsContextualTab");
                 tabMonitor.SetBinding(tab, RibbonTabMonitor.IsEnabledProperty, "IsEnabled");
-                tabMonitor.SetBinding(tab, RibbonTabMonitor.IsMergedContextualTabProperty, "IsMergedContextualTa");
+                tabMonitor.SetBinding(tab, RibbonTabMonitor.IsMergedContextualTabProperty, "IsMergedContextualTab");
                 tabMonitor.SetBinding(tab, RibbonTabMonitor.IsPanelEnabledProperty, "IsPanelEnabled");
                 tabMonitor.SetBinding(tab, RibbonTabMonitor.IsVisibleProperty, "IsVisible");
                 tabMonitor.SetBinding(tab, RibbonTabMonitor.KeyTipProperty, "KeyTip");
