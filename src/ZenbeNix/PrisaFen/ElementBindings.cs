@@ -509,6 +509,28 @@ namespace PrisaFen
                 rowPanelMonitor.Items.CollectionChanged += new NotifyCollectionChangedEventHandler(
                         rowPanelMonitor.Items_CollectionChanged);
             }
+
+            RibbonRowPanel rowPanel = item as RibbonRowPanel;
+
+            if (null == rowPanel)
+            {
+                return;
+            }
+
+            BuildSubPanelSourceBindings(rowPanel.Source);
+
+            if (null == rowPanel.Items || rowPanel.Items.Count <= 0)
+            {
+                return;
+            }
+
+            foreach (RibbonItem obj in rowPanel.Items)
+            {
+                if (null != obj)
+                {
+                    BuildRibbonElementBindings(obj);
+                }
+            }
         }
 
         public static void BuildRibbonSeparatorBindings(RibbonItem item)
