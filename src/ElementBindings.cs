@@ -24,7 +24,7 @@ namespace PrisaFen
             RibbonControlManager.FromInternal = true;
             ///Monitor RibbonRoot
             RibbonRootMonitor monitor = new RibbonRootMonitor();
-            monitor.SetBinding(ComponentManager.Ribbon, RibbonRootMonitor.TabSourcesProperty, "Tabs");
+            monitor.SetBinding(ComponentManager.Ribbon, RibbonRootMonitor.TabsProperty, "Tabs");
             monitor.SetBinding(ComponentManager.Ribbon, RibbonRootMonitor.ActiveTabProperty, "ActiveTab");
             monitor.SetBinding(ComponentManager.Ribbon, RibbonRootMonitor.PanelEnabledProperty, "IsPanelEnabled");
             monitor.SetBinding(ComponentManager.Ribbon, RibbonRootMonitor.TabSwitchingEnabledProperty, "IsTabSwitchingEnabled");

@@ -9,7 +9,7 @@ namespace PrisaFen
 {
     public class RibbonRootMonitor : BindingsMonitor
     {
-        public static readonly DependencyProperty TabSourcesProperty =
+        public static readonly DependencyProperty TabsProperty =
             DependencyProperty.Register("Tabs", typeof(RibbonTabCollection), typeof(RibbonRootMonitor));
         public static readonly DependencyProperty ActiveTabProperty = DependencyProperty.Register("ActiveTab", typeof(RibbonTab), typeof(RibbonRootMonitor), new PropertyMetadata(new PropertyChangedCallback(BindingsMonitor.RibbonElement_ActivePropertyChanged)));
         public static readonly DependencyProperty PanelEnabledProperty = DependencyProperty.Register("IsPanelEnabled", typeof(bool), typeof(RibbonRootMonitor), new PropertyMetadata(new PropertyChangedCallback(RibbonElement_PropertyChanged)));
@@ -21,7 +21,7 @@ namespace PrisaFen
         {
             get
             {
-                mTabsCollection = (RibbonTabCollection)GetValue(TabSourcesProperty);
+                mTabsCollection = (RibbonTabCollection)GetValue(TabsProperty);
                 return mTabsCollection;
             }
         }
