@@ -67,12 +67,12 @@ namespace PrisaFen
 
                 else
                 {
-                    foreach (var panel_ in tab.Panels)
+                    foreach (var panel in tab.Panels)
                     {
-                        if (panel_ == null)
+                        if (panel == null)
                             continue;
                         
-                       ElementBindings.BuildPanelBindings(panel_);
+                       ElementBindings.BuildPanelBindings(panel);
                     }
                 }
                 
