@@ -65,11 +65,11 @@ namespace PrisaFen
                         ToolBarSourceMonitor.IsVisibleProperty,
                         "IsVisible");
 
-            if (null != quickAccessToolBarMonitor.StandardItems)
+            if (null != quickAccessToolBarMonitor.CustomizeVisibilityItems)
             {
-                quickAccessToolBarMonitor.StandardItems.CollectionChanged +=
+                quickAccessToolBarMonitor.CustomizeVisibilityItems.CollectionChanged +=
                     new System.Collections.Specialized.NotifyCollectionChangedEventHandler(
-                                quickAccessToolBarMonitor.StandardItems_CollectionChanged);
+                                quickAccessToolBarMonitor.CustomizeVisibilityItems_CollectionChanged);
             }
 
             RibbonControlManager.FromInternal = false;

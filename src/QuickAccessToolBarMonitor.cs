@@ -32,17 +32,17 @@ namespace PrisaFen
                     "StandardCommands",
                     typeof(IEnumerable<RibbonItem>),
                     typeof(QuickAccessToolBarMonitor));
-        private ValidatingRibbonItemCollection mStandardItems;
-        public RibbonItemCollection StandardItems
+        private ValidatingRibbonItemCollection mCustomizeVisibilityItems;
+        public RibbonItemCollection CustomizeVisibilityItems
         {
             get
             {
-                mStandardItems = (ValidatingRibbonItemCollection)GetValue(CustomizeVisibilityItemsProperty);
-                return mStandardItems;
+                mCustomizeVisibilityItems = (ValidatingRibbonItemCollection)GetValue(CustomizeVisibilityItemsProperty);
+                return mCustomizeVisibilityItems;
             }
         }
 
-        public void StandardItems_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
+        public void CustomizeVisibilityItems_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
             if (null == e || null == sender)
             {

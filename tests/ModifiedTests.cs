@@ -80,7 +80,7 @@ public class ModifiedTests
         ToolBarSourceMonitor.ToolBarSource_PropertyChanged(toolBarMonitor, args);
         AssertModified(RibbonControlManager.Options.ToolBarSource);
 
-        toolBarMonitor.StandardItems_CollectionChanged(new ValidatingRibbonItemCollection(), Removed);
+        toolBarMonitor.CustomizeVisibilityItems_CollectionChanged(new ValidatingRibbonItemCollection(), Removed);
         AssertModified(RibbonControlManager.Options.ToolBarSource);
     }
 
